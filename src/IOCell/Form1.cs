@@ -46,9 +46,45 @@ namespace IOCell
                     box.Text = io.chkBoxName;
                     box.AutoSize = true;
                     box.Location = PartPosition(CellPartsClass.Refs.RefX_Cell, CellPartsClass.Refs.RefY_Cell, io.chkOffsetX, io.chkOffsetY, cell);
+                    int boxCell = cell;
+                    box.CheckedChanged += (sender, e) => IOChecked(io, boxCell, box.Checked);
                     Controls.Add(box);
                 }
             }
+        }
+
+        /// <summary>
+        /// Keeps the channel's checked state for the cell, then shows each bar part of that cell
+        /// while at least one channel checked there uses its sub-bar.
+        /// </summary>
+        void IOChecked(CellPartsClass.CellIODef io, int cell, bool isChecked)
+        {
+            io.isChecked.set(cell, isChecked);
+            foreach (CellPartsClass.CellPartsDef part in cellParts.cellPartsArray)
+            {
+                if (part.barN < 1 || part.barN > 3)
+                    continue;
+                bool used = false;
+                foreach (CellPartsClass.CellIODef other in cellParts.chkIOArray)
+                {
+                    if (other.isChecked.get(cell) && UsesSubBar(other, part.barN, part.subBarN))
+                        used = true;
+                }
+                part.shown.set(cell, used);
+            }
+            Invalidate();
+        }
+
+        /// <summary>
+        /// Reads a uses string such as "3b 1:3": empty for an unused bar, else the bar, a space
+        /// and the sub-bars separated by ':'.
+        /// </summary>
+        static bool UsesSubBar(CellPartsClass.CellIODef io, int barN, int subBarN)
+        {
+            String uses = barN == 1 ? io.uses1 : barN == 2 ? io.uses2 : io.uses3;
+            if (uses == "")
+                return false;
+            return Array.IndexOf(uses.Split(' ')[1].Split(':'), subBarN.ToString()) >= 0;
         }
 
         /// <summary>
@@ -84,6 +120,17 @@ namespace IOCell
                     if (part.shown.get(cell) || part.forceShow)
                         e.Graphics.DrawImage((Image)Properties.Resources.ResourceManager.GetObject(part.objName),
                             PartPosition(part.refX, part.refY, part.offsetX, part.offsetY, cell));
+                }
+            }
+            // A channel's picture sits at its checkbox position plus the IO picture offset.
+            for (int cell = 1; cell <= 2; cell++)
+            {
+                foreach (CellPartsClass.CellIODef io in cellParts.chkIOArray)
+                {
+                    if (io.isChecked.get(cell) || io.forceShow)
+                        e.Graphics.DrawImage((Image)Properties.Resources.ResourceManager.GetObject(io.ioName),
+                            PartPosition(CellPartsClass.Refs.RefX_Cell, CellPartsClass.Refs.RefY_Cell,
+                                io.chkOffsetX + io.ioOffsetX, io.chkOffsetY + io.ioOffsetY, cell));
                 }
             }
         }

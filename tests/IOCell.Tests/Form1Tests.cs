@@ -32,4 +32,54 @@ public class Form1Tests
         for (int i = 0; i < cellParts.cellPartsArray.Length; i++)
             Assert.Equal(i, (int)cellParts.cellPartsArray[i].id);
     }
+
+    static CheckBox Box(Form1 form, String name, int cell)
+    {
+        return (CheckBox)form.Controls.Find(name, false)[cell - 1];
+    }
+
+    static String[] ShownBars(Form1 form, int cell)
+    {
+        return form.cellParts.cellPartsArray.Where(p => p.barN > 0 && p.shown.get(cell))
+            .Select(p => p.id.ToString().Substring(3)).ToArray();
+    }
+
+    [Fact]
+    public void TickingAChannelShowsTheBarsItUsesInThatCellOnly()
+    {
+        using (Form1 form = new Form1())
+        {
+            Box(form, "BR", 1).Checked = true;
+            Assert.True(form.cellParts.chkIOArray[0].isChecked.get(1));
+            Assert.Equal(new[] { "UsedBar1", "UsedBar2", "UsedBar3a", "UsedBar3b1", "UsedBar3b2", "UsedBar3c" }, ShownBars(form, 1));
+            Assert.Empty(ShownBars(form, 2));
+
+            Box(form, "NTC4", 2).Checked = true;
+            Assert.Equal(new[] { "UsedBar1", "UsedBar2", "UsedBar3a", "UsedBar3b2", "UsedBar3c" }, ShownBars(form, 2));
+
+            Box(form, "NTC4", 2).Checked = false;
+            Box(form, "RTD", 2).Checked = true;
+            Assert.DoesNotContain("UsedBar1", ShownBars(form, 2));
+
+            Box(form, "VTH1", 1).Checked = true;
+            Box(form, "VTH1", 1).Checked = false;
+            Assert.Contains("UsedBar1", ShownBars(form, 1));
+            Box(form, "BR", 1).Checked = false;
+            Assert.Empty(ShownBars(form, 1));
+        }
+    }
+
+    [Fact]
+    public void PaintingWithEverythingForcedLoadsEveryPicture()
+    {
+        using (Form1 form = new Form1())
+        using (Bitmap bitmap = new Bitmap(form.Width, form.Height))
+        {
+            foreach (CellPartsClass.CellPartsDef part in form.cellParts.cellPartsArray)
+                part.forceShow = true;
+            foreach (CellPartsClass.CellIODef io in form.cellParts.chkIOArray)
+                io.forceShow = true;
+            form.DrawToBitmap(bitmap, new Rectangle(Point.Empty, bitmap.Size));
+        }
+    }
 }
