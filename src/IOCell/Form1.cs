@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 
@@ -7,6 +8,7 @@ namespace IOCell
     public class Form1 : Form
     {
         public CellPartsClass cellParts = new CellPartsClass();
+        Dictionary<String, Image> pictures = new Dictionary<String, Image>();
 
         public Form1()
         {
@@ -108,6 +110,17 @@ namespace IOCell
             return new Point(cellParts.refsArray[(int)refX].offsetX + offsetX, y);
         }
 
+        /// <summary>
+        /// Each lookup in the resources decodes a new bitmap, so a picture is loaded on its first
+        /// paint and kept for the next ones.
+        /// </summary>
+        Image Picture(String name)
+        {
+            if (!pictures.ContainsKey(name))
+                pictures[name] = (Image)Properties.Resources.ResourceManager.GetObject(name);
+            return pictures[name];
+        }
+
         protected override void OnPaint(PaintEventArgs e)
         {
             base.OnPaint(e);
@@ -118,7 +131,7 @@ namespace IOCell
                 for (int cell = 1; cell <= CellCount(part.refY); cell++)
                 {
                     if (part.shown.get(cell) || part.forceShow)
-                        e.Graphics.DrawImage((Image)Properties.Resources.ResourceManager.GetObject(part.objName),
+                        e.Graphics.DrawImage(Picture(part.objName),
                             PartPosition(part.refX, part.refY, part.offsetX, part.offsetY, cell));
                 }
             }
@@ -128,7 +141,7 @@ namespace IOCell
                 foreach (CellPartsClass.CellIODef io in cellParts.chkIOArray)
                 {
                     if (io.isChecked.get(cell) || io.forceShow)
-                        e.Graphics.DrawImage((Image)Properties.Resources.ResourceManager.GetObject(io.ioName),
+                        e.Graphics.DrawImage(Picture(io.ioName),
                             PartPosition(CellPartsClass.Refs.RefX_Cell, CellPartsClass.Refs.RefY_Cell,
                                 io.chkOffsetX + io.ioOffsetX, io.chkOffsetY + io.ioOffsetY, cell));
                 }
